@@ -1,0 +1,7 @@
+/// <summary>
+/// Sources hand events to listeners registered through Subscribe.
+/// </summary>
+internal interface IEventSource
+{
+    void Subscribe(IEventListener p0);
+}

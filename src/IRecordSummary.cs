@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+/// <summary>
+/// Extends ISerializable, so every implementer must also supply GetObjectData.
+/// </summary>
+internal interface IRecordSummary : ISerializable
+{
+    string GetSummary();
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Returns false instead of throwing when a value cannot be stored under the key.
+/// </summary>
+internal interface IValueWriter
+{
+    bool TrySetValue(string p0, object p1);
+}
