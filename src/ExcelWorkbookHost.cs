@@ -55,7 +55,7 @@ internal sealed partial class ExcelWorkbookHost
 		{
 			this.OpenFile(model.GetSourceFile(), model.TargetFile);
 			// Vertical arrangement puts both books side by side for picking ranges.
-			msExcel.Windows.Arrange(XlArrangeStyle.xlArrangeStyleVertical);
+			msExcel.Windows.Arrange(ArrangeStyle.xlArrangeStyleVertical);
 			msExcel.Visible = true;
 
 			App.Log.Info(ResourceStrings.GetString(1610983674));
@@ -86,8 +86,7 @@ internal sealed partial class ExcelWorkbookHost
 		}
 		catch (Exception e)
 		{
-			// Only the inner exception is logged, which is null for exceptions without one.
-			App.Log.Error(ResourceStrings.GetString(1610983751) + e.InnerException);
+			App.Log.Error(ResourceStrings.GetString(1610983751) + e.Message);
 		}
 		finally
 		{

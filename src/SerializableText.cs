@@ -1,3 +1,5 @@
+using System.Runtime.Serialization;
+
 internal sealed class SerializableText : IRecordSummary
 {
     private string enc;
@@ -18,6 +20,14 @@ internal sealed class SerializableText : IRecordSummary
     public void SetStoredText(string enc)
     {
         this.enc = enc;
+    }
+
+    /// <summary>
+    /// Stores the text under the name enc.
+    /// </summary>
+    public void GetObjectData(SerializationInfo info, StreamingContext context)
+    {
+        info.AddValue("enc", enc);
     }
 
 }

@@ -1,0 +1,11 @@
+using Velrorix.Mapping.ViewModel;
+
+namespace Velrorix
+{
+    /// <summary>
+    /// View model behind GatherWindow.
+    /// </summary>
+    public class GatherViewModel : ViewModelBase
+    {
+    }
+}
