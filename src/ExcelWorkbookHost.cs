@@ -50,10 +50,15 @@ internal sealed partial class ExcelWorkbookHost
 
 		this.AddMapControlButton();
 
-		// Either file missing leaves Excel created but hidden and with no books open.
+		// Either file missing, or failing to open, leaves Excel created but hidden and with no books open.
 		if (model.GetSourceFile() != null && model.TargetFile != null)
 		{
 			this.OpenFile(model.GetSourceFile(), model.TargetFile);
+			if (this.srcWorkbook == null || this.tarWorkbook == null)
+			{
+				this.Cleanup();
+				return;
+			}
 			// Vertical arrangement puts both books side by side for picking ranges.
 			msExcel.Windows.Arrange(ArrangeStyle.xlArrangeStyleVertical);
 			msExcel.Visible = true;
@@ -171,8 +176,8 @@ internal sealed partial class ExcelWorkbookHost
 	/// </summary>
 	private void CloseOpenedBooks()
 	{
-		this.tarWorkbook.Close(false, Type.Missing, Type.Missing);
-		this.srcWorkbook.Close(false, Type.Missing, Type.Missing);
+		this.tarWorkbook?.Close(false, Type.Missing, Type.Missing);
+		this.srcWorkbook?.Close(false, Type.Missing, Type.Missing);
 		this.tarWorkbook = null;
 		this.srcWorkbook = null;
 	}

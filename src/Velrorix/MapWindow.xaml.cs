@@ -59,7 +59,7 @@ namespace Velrorix
 
             dlg.FileName = "Document"; // Default file name
             dlg.DefaultExt = ".xls";// Default file extension
-            dlg.Filter = "Text documents (.xlsx)|*.xlsx"; // Filter files by extension
+            dlg.Filter = "Excel workbooks (.xls, .xlsx)|*.xls;*.xlsx"; // Filter files by extension
 
             // Show open file dialog box
             Nullable<bool> result = dlg.ShowDialog();
@@ -77,8 +77,8 @@ namespace Velrorix
 
         private void ClearButton_Click(object sender, RoutedEventArgs e)
         {
-            // Needs mapper to exist, which only happens after OpenFile_Handler has run.
-            mapper.ClearSelection();
+            // Does nothing until OpenFile_Handler has created mapper.
+            mapper?.ClearSelection();
             
         }
         #region CancelButton_Click

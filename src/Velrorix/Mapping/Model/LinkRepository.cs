@@ -20,7 +20,7 @@ namespace Velrorix.Mapping.Model
 		{
 			// Null and duplicate links are both accepted.
 			links.Add(newLink);
-			OnPropertyChanged(nameof(links));
+			OnPropertyChanged(nameof(Links));
 		}
 
 		/// <summary>

@@ -335,14 +335,15 @@ namespace Velrorix.Mapping.ViewModel
                 // ExcelWorkbookHost is kept here.
                 RangeSelection excelController = new RangeSelection(this, SourceFileName, TargetFileName);
                 ExcelWorkbookHost excelTableLoader = new ExcelWorkbookHost(excelController);
-                // A new repository with TargetWorkbook set is made only when none exists. An
-                // existing repository keeps its links and its TargetWorkbook is not updated.
+                // A new repository is made only when none exists. An existing repository keeps its
+                // links, and either way its TargetWorkbook is set to the chosen target.
                 if (this.linkRepository == null)
                 {
                     LinkRepository linkRepository = new LinkRepository();
                     linkRepository.TargetWorkbook = TargetFileName;
                     SetLinkRepository(linkRepository );
                 }
+                this.linkRepository.TargetWorkbook = TargetFileName;
             }
             else
             {
@@ -370,9 +371,8 @@ namespace Velrorix.Mapping.ViewModel
             Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
             dlg.FileName = "Document"; // Default file name
             dlg.DefaultExt = Excel2003WorkbookExtension; // Default file extension
-            // The dialog lists only .xlsx files. A name typed into the TextBox still goes through
-            // the indexer validation.
-            dlg.Filter = "Text documents (.xlsx)|*.xlsx"; // Filter files by extension
+            // A name typed into the TextBox still goes through the indexer validation.
+            dlg.Filter = "Excel workbooks (.xls, .xlsx)|*.xls;*.xlsx"; // Filter files by extension
 
             // Show open file dialog box
             bool? result = dlg.ShowDialog();
@@ -390,7 +390,7 @@ namespace Velrorix.Mapping.ViewModel
             Microsoft.Win32.OpenFileDialog dlg = new Microsoft.Win32.OpenFileDialog();
             dlg.FileName = "Document"; // Default file name
             dlg.DefaultExt = Excel2003WorkbookExtension; // Default file extension
-            dlg.Filter = "Text documents (.xlsx)|*.xlsx"; // Filter files by extension
+            dlg.Filter = "Excel workbooks (.xls, .xlsx)|*.xls;*.xlsx"; // Filter files by extension
 
             // Show open file dialog box
             bool? result = dlg.ShowDialog();
