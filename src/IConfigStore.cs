@@ -3,8 +3,8 @@
 /// </summary>
 internal interface IConfigStore
 {
-    bool HasKey(string p0);
-    bool RemoveKey(string p0);
-    object ReadValue(string p0, string p1);
-    object WriteValue(string p0, string p1);
+    bool HasKey(string key);
+    bool RemoveKey(string key);
+    object ReadValue(string key, string defaultValue);
+    object WriteValue(string key, string value);
 }

@@ -3,5 +3,5 @@
 /// </summary>
 internal interface IEventListener
 {
-    void Notify(object p0);
+    void Notify(object update);
 }

@@ -3,5 +3,5 @@
 /// </summary>
 internal interface IEventSource
 {
-    void Subscribe(IEventListener p0);
+    void Subscribe(IEventListener listener);
 }

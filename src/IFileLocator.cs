@@ -5,5 +5,5 @@ using System.IO;
 /// </summary>
 internal interface IFileLocator
 {
-    FileInfo[] GetFiles(string p0);
+    FileInfo[] GetFiles(string path);
 }

@@ -5,14 +5,14 @@ using System.IO;
 /// </summary>
 internal interface IFileSystem
 {
-    void MoveFile(string p0, string p1);
-    FileInfo[] GetFiles(string p0);
-    DirectoryInfo[] GetDirectories(DirectoryInfo p0);
-    void DeleteFile(string p0);
-    bool FileExists(string p0);
-    bool FilesEqual(FileInfo p0, FileInfo p1);
+    void MoveFile(string sourcePath, string destinationPath);
+    FileInfo[] GetFiles(string path);
+    DirectoryInfo[] GetDirectories(DirectoryInfo directory);
+    void DeleteFile(string path);
+    bool FileExists(string path);
+    bool FilesEqual(FileInfo first, FileInfo second);
     /// <summary>
     /// The bool is passed through as given; this contract does not define its meaning.
     /// </summary>
-    void CopyFile(string p0, string p1, bool p2);
+    void CopyFile(string sourcePath, string destinationPath, bool overwrite);
 }

@@ -4,5 +4,5 @@
 /// </summary>
 internal interface IValueReader
 {
-    bool TryGetValue(string p0, ref object p1);
+    bool TryGetValue(string key, ref object value);
 }

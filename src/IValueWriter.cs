@@ -3,5 +3,5 @@
 /// </summary>
 internal interface IValueWriter
 {
-    bool TrySetValue(string p0, object p1);
+    bool TrySetValue(string key, object value);
 }
