@@ -153,12 +153,12 @@ internal sealed partial class ExcelWorkbookHost
 	/// <summary>
 	/// The target opens first so the source book opens last; both open read-only.
 	/// </summary>
-	private void OpenFile(string fileName, string fileName2)
+	private void OpenFile(string sourceFile, string targetFile)
 	{
 		try
 		{
-			this.tarWorkbook = msExcel.Workbooks.Open(fileName2, Missing.Value, true, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
-			this.srcWorkbook = msExcel.Workbooks.Open(fileName, Missing.Value, true, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+			this.tarWorkbook = msExcel.Workbooks.Open(targetFile, Missing.Value, true, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
+			this.srcWorkbook = msExcel.Workbooks.Open(sourceFile, Missing.Value, true, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value);
 		}
 		catch
 		{

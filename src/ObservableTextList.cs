@@ -5,10 +5,10 @@ using System.Collections.Generic;
 /// </summary>
 internal sealed class ObservableTextList : List<string>, IEventSource
 {
-	private List<IEventListener> compareTargets;
+	private List<IEventListener> listeners;
 	public ObservableTextList()
 	{
-		this.compareTargets = new List<IEventListener>();
+		this.listeners = new List<IEventListener>();
 	}
 
 	/// <summary>
@@ -17,8 +17,8 @@ internal sealed class ObservableTextList : List<string>, IEventSource
 	public void AddItem(string item)
 	{
 		base.Add(item);
-		foreach (IEventListener compareTarget in this.compareTargets)
-			compareTarget.Notify(item);
+		foreach (IEventListener listener in this.listeners)
+			listener.Notify(item);
 	}
 
 	/// <summary>
@@ -26,7 +26,7 @@ internal sealed class ObservableTextList : List<string>, IEventSource
 	/// </summary>
 	public void Subscribe(IEventListener listener)
 	{
-		if(!this.compareTargets.Contains(listener))
-			this.compareTargets.Add(listener);
+		if(!this.listeners.Contains(listener))
+			this.listeners.Add(listener);
 	}
 }

@@ -11,12 +11,12 @@ internal sealed partial class RangeSelection : INotifyPropertyChanged
 	private readonly string targetFile;
 	private Range sourceRange;
 	private Range targetRange;
-	private MapWindowViewModel MapWindowModel;
+	private MapWindowViewModel mapWindowViewModel;
 	#endregion
 
 	public RangeSelection(MapWindowViewModel parent, string srcFile , string tarFile )
 	{
-		this.MapWindowModel = parent;
+		this.mapWindowViewModel = parent;
 		this.sourceFile = srcFile;
 		this.targetFile = tarFile;
 	}
@@ -60,7 +60,7 @@ internal sealed partial class RangeSelection : INotifyPropertyChanged
 	/// </summary>
 	private void TargetRangeChanged()
 	{
-		if (this.MapWindowModel != null)
+		if (this.mapWindowViewModel != null)
 		{
 			Link link;
 			string source = GetRangeAddress(sourceRange);
@@ -70,12 +70,12 @@ internal sealed partial class RangeSelection : INotifyPropertyChanged
 			if (sourceRange.Rows.Count == targetRange.Rows.Count && sourceRange.Columns.Count == targetRange.Columns.Count)
 			{
 				link = new Link(source, target);
-				this.MapWindowModel.Repository.AddLink(link);
+				this.mapWindowViewModel.Repository.AddLink(link);
 			}
 			else if (sourceRange.Rows.Count == targetRange.Columns.Count && sourceRange.Columns.Count == targetRange.Rows.Count)
 			{
 				link = new Link( source , target, true );
-				this.MapWindowModel.Repository.AddLink(link);
+				this.mapWindowViewModel.Repository.AddLink(link);
 			}
 			else
 			{
