@@ -173,8 +173,6 @@ namespace Velrorix
 
         protected override void OnKeyDown(KeyEventArgs keyEvent)
         {
-            Key key = keyEvent.Key;
-
         }
 
         private void CellRefListBox_SelectionChanged(object sender, SelectionChangedEventArgs e)

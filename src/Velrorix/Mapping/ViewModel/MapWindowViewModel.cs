@@ -107,11 +107,11 @@ namespace Velrorix.Mapping.ViewModel
         /// <summary>
         /// Every get builds a new BindingList around the repository's list. Removing through it
         /// changes the repository itself, but the ListBox only sees changes when "LinkList" is
-        /// raised. The cast throws InvalidCastException unless Links implements IList&lt;Link&gt;.
+        /// raised.
         /// </summary>
         public System.ComponentModel.BindingList <Link> LinkList
         {
-            get { return new BindingList<Link>((IList<Link>)linkRepository.Links); }
+            get { return new BindingList<Link>(linkRepository.Links); }
         }
 
         public Link CurrentSelectedLink
@@ -333,8 +333,8 @@ namespace Velrorix.Mapping.ViewModel
             {
                 // The RangeSelection gets this view model. No reference to it or to the
                 // ExcelWorkbookHost is kept here.
-                RangeSelection excelController = new RangeSelection(this, SourceFileName, TargetFileName);
-                ExcelWorkbookHost excelTableLoader = new ExcelWorkbookHost(excelController);
+                RangeSelection rangeSelection = new RangeSelection(this, SourceFileName, TargetFileName);
+                new ExcelWorkbookHost(rangeSelection);
                 // A new repository is made only when none exists. An existing repository keeps its
                 // links, and either way its TargetWorkbook is set to the chosen target.
                 if (this.linkRepository == null)
