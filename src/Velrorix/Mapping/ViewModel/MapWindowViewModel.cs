@@ -340,7 +340,6 @@ namespace Velrorix.Mapping.ViewModel
                 if (this.linkRepository == null)
                 {
                     LinkRepository linkRepository = new LinkRepository();
-                    linkRepository.TargetWorkbook = TargetFileName;
                     SetLinkRepository(linkRepository );
                 }
                 this.linkRepository.TargetWorkbook = TargetFileName;
